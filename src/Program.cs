@@ -1,3 +1,5 @@
+#:package ZXing.Net@0.16.11
+#:include ../stubs/StrokeScribe.cs
 using STROKESCRIBECLSLib;
 using System;
 
@@ -7,7 +9,7 @@ namespace ConsoleApplication1
     {
         static void Main(string[] args)
         {
-
+            saveBarcode(args[0], args[1]);
         }
 
         public static void saveBarcode(String path, String data)
